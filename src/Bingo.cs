@@ -1,0 +1,6 @@
+// State of the bingo animation.
+[System.Serializable]
+public class Bingo {
+
+	public int bingoStateHash;											// Animator state hash.
+}

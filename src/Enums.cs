@@ -1,0 +1,7 @@
+// Enums shared by the scripts.
+public class Enums {
+
+	public enum TypeOfFilesForDownload {
+		SCENE
+	}
+}
