@@ -16,9 +16,12 @@ namespace UnityEngine {
 			get {
 				if (loadedFrom != FilePath) {
 					loadedFrom = FilePath;
-					values = File.Exists(FilePath)
-						? File.ReadAllLines(FilePath).Where(l => l.Contains('=')).ToDictionary(l => l.Substring(0, l.IndexOf('=')), l => l.Substring(l.IndexOf('=') + 1))
-						: new Dictionary<string, string>();
+					values = new Dictionary<string, string>();
+					foreach (string line in File.Exists(FilePath) ? File.ReadAllLines(FilePath) : new string[0]) {
+						if (line.Contains('=')) {
+							values[line.Substring(0, line.IndexOf('='))] = line.Substring(line.IndexOf('=') + 1);	// The last line of a key counts.
+						}
+					}
 				}
 				return values;
 			}
