@@ -1,7 +1,7 @@
-// Engine stand-in (not Unity): UnityEngine.Screen, the size of the screen in pixels, set by the host.
+// Engine stand-in (not Unity): UnityEngine.Screen, the size of the screen in pixels.
 namespace UnityEngine {
 	public static class Screen {
-		public static int width { get; set; } = 1280;
-		public static int height { get; set; } = 720;
+		public static int width { get; } = 1280;
+		public static int height { get; } = 720;
 	}
 }
