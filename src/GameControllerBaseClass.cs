@@ -54,6 +54,7 @@ public class GameControllerBaseClass : MonoBehaviour {
 	private ParticleSystem freezScreen5Seconds;
 
 	public GameObject[] hiddenObjectsInThisGame; 
+	private int newestTimer;					// Number of the timer coroutine started last; an older one ends at its next tick.
 	protected int timeInt;						// Int for controlling timer during the game.
 	public int TimeInt{
 		get{ return timeInt; }
@@ -228,14 +229,18 @@ public class GameControllerBaseClass : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Ends on the first tick after startGame turns false. playTime is kept, so a new coroutine
-	/// started on resume continues counting from the same value.
+	/// Ends on the first tick after startGame turns false, or after a newer timer has started.
+	/// playTime is kept, so a new coroutine started on resume continues counting from the same value.
 	/// </summary>
 	protected IEnumerator Playtimer()
   {
+    int timer = ++newestTimer;
     while (Variables.startGame)                                         // Play timer counting elapsed time.
         {
         yield return new WaitForSeconds(1);
+        if (timer != newestTimer) {                                     // A timer started since, on a resume within a second of pausing, counts instead.
+          yield break;
+          }
         playTime++;
         seconds = playTime % 60;
         // Example: playTime 125 gives minutes 2 and seconds 5, shown as "02:05". Minutes wrap
@@ -251,11 +256,15 @@ public class GameControllerBaseClass : MonoBehaviour {
 	/// </summary>
 	protected IEnumerator CountdownTimer()
   {
+    int timer = ++newestTimer;
     while (Variables.startGame)                                         // Countdown timer for levels that count down.
         {
         yield return new WaitForSeconds(1);
+        if (timer != newestTimer) {                                     // A timer started since, on a resume within a second of pausing, counts instead.
+          yield break;
+          }
         // When TimeInt is 0 the loop keeps running and repeats the end sounds every second until
-        // startGame turns false.
+        // startGame turns false or a newer timer starts.
         if (TimeInt > 0) {
 
           // The clock sound plays on ticks 5 to 1, which is before the decrement, so the display
@@ -423,8 +432,10 @@ public class GameControllerBaseClass : MonoBehaviour {
 
     menuManager.ShowMenu(menus.gamePlayMenu);
     // Controls and timers return only once both the pause menu and the penalty pause menu are
-    // inactive.
-    StartCoroutine(WaitForPauseMenuToClose());
+    // inactive. Started by name, so that a second resume before then replaces the waiting
+    // coroutine instead of starting a second timer.
+    StopCoroutine("WaitForPauseMenuToClose");
+    StartCoroutine("WaitForPauseMenuToClose");
 
     // The level is shown at once, while controls stay off until the menus have closed.
     if (!game.activeSelf)

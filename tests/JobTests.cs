@@ -168,6 +168,14 @@ public class JobTests {
 		Assert.True(scene.controller.menus.gamePlayMenu.activeSelf);
 		Assert.True(Variables.startGame);
 		Assert.Equal(10, GeneralSettings.coins);
+
+		// Answered within a second, the timer still counts once a second.
+		scene.Wait(0.5f);
+		scene.Press("hint");
+		scene.Press("videono");
+		int seconds = int.Parse(scene.controller.timeText.text.Substring(3));
+		scene.Wait(2.5f);
+		Assert.Equal(seconds + 2, int.Parse(scene.controller.timeText.text.Substring(3)));
 	}
 
 	[Fact]
@@ -189,6 +197,14 @@ public class JobTests {
 		scene.Wait(1.05f);
 		Assert.True(Variables.startGame);
 		Assert.Equal(stood - 1, scene.controller.TimeInt);
+
+		// Escape three frames running: pause, resume within a second, and resume again before the
+		// menus are seen closed. One timer still counts.
+		scene.Escape();
+		scene.Escape();
+		scene.Escape();
+		scene.Wait(2.5f);
+		Assert.Equal(stood - 3, scene.controller.TimeInt);
 	}
 
 	[Fact]

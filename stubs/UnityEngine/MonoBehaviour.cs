@@ -15,7 +15,18 @@ namespace UnityEngine {
 		}
 
 		public Coroutine StartCoroutine(string methodName) {
-			return StartCoroutine((IEnumerator)EngineLoop.Call(this, methodName));
+			Coroutine coroutine = StartCoroutine((IEnumerator)EngineLoop.Call(this, methodName));
+			coroutine.methodName = methodName;
+			return coroutine;
+		}
+
+		// Stops the routines of this behaviour that were started by this name.
+		public void StopCoroutine(string methodName) {
+			foreach (Coroutine coroutine in EngineLoop.coroutines) {
+				if (coroutine.owner == this && coroutine.methodName == methodName) {
+					coroutine.stopped = true;
+				}
+			}
 		}
 
 		// A routine that calls this on its own behaviour runs on to its next yield, then ends.
