@@ -238,7 +238,7 @@ public class GameControllerBaseClass : MonoBehaviour {
     while (Variables.startGame)                                         // Play timer counting elapsed time.
         {
         yield return new WaitForSeconds(1);
-        if (timer != newestTimer) {                                     // A timer started since, on a resume within a second of pausing, counts instead.
+        if (timer != newestTimer) {                                     // A timer started since, by a second resume or one within a second of pausing, counts instead.
           yield break;
           }
         playTime++;
@@ -260,7 +260,7 @@ public class GameControllerBaseClass : MonoBehaviour {
     while (Variables.startGame)                                         // Countdown timer for levels that count down.
         {
         yield return new WaitForSeconds(1);
-        if (timer != newestTimer) {                                     // A timer started since, on a resume within a second of pausing, counts instead.
+        if (timer != newestTimer) {                                     // A timer started since, by a second resume or one within a second of pausing, counts instead.
           yield break;
           }
         // When TimeInt is 0 the loop keeps running and repeats the end sounds every second until
@@ -432,10 +432,8 @@ public class GameControllerBaseClass : MonoBehaviour {
 
     menuManager.ShowMenu(menus.gamePlayMenu);
     // Controls and timers return only once both the pause menu and the penalty pause menu are
-    // inactive. Started by name, so that a second resume before then replaces the waiting
-    // coroutine instead of starting a second timer.
-    StopCoroutine("WaitForPauseMenuToClose");
-    StartCoroutine("WaitForPauseMenuToClose");
+    // inactive.
+    StartCoroutine(WaitForPauseMenuToClose());
 
     // The level is shown at once, while controls stay off until the menus have closed.
     if (!game.activeSelf)

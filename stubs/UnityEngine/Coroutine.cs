@@ -5,7 +5,6 @@ namespace UnityEngine {
 	public class Coroutine {
 		internal readonly MonoBehaviour owner;
 		internal readonly IEnumerator routine;
-		internal string methodName;			// Set when started by name.
 		internal long readyFrame;			// First frame it may be resumed in.
 		internal double readyTime;			// Engine time it may be resumed at (WaitForSeconds).
 		internal bool stopped;

@@ -15,18 +15,7 @@ namespace UnityEngine {
 		}
 
 		public Coroutine StartCoroutine(string methodName) {
-			Coroutine coroutine = StartCoroutine((IEnumerator)EngineLoop.Call(this, methodName));
-			coroutine.methodName = methodName;
-			return coroutine;
-		}
-
-		// Stops the routines of this behaviour that were started by this name.
-		public void StopCoroutine(string methodName) {
-			foreach (Coroutine coroutine in EngineLoop.coroutines) {
-				if (coroutine.owner == this && coroutine.methodName == methodName) {
-					coroutine.stopped = true;
-				}
-			}
+			return StartCoroutine((IEnumerator)EngineLoop.Call(this, methodName));
 		}
 
 		// A routine that calls this on its own behaviour runs on to its next yield, then ends.
