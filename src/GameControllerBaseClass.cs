@@ -337,11 +337,11 @@ public class GameControllerBaseClass : MonoBehaviour {
             {
             hints.hintOn = !hints.hintOn;
 
-            GameObject[] wrongAnswerObjects = GameObject.FindGameObjectsWithTag("Hint");
+            GameObject[] hintObjects = GameObject.FindGameObjectsWithTag("Hint");
 
-            for (int i = 0; i < wrongAnswerObjects.Length; i++)
+            for (int i = 0; i < hintObjects.Length; i++)
                 {
-                wrongAnswerObjects[i].SetActive(false);
+                hintObjects[i].SetActive(false);
                 }
 
             hints.hintInactivityTime = 10.0f;
