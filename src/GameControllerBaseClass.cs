@@ -376,7 +376,7 @@ public class GameControllerBaseClass : MonoBehaviour {
 	public void PauseGame()
     {
     // When every hidden object's collider is disabled, the pause request does nothing.
-    if (CheckForACtiveHO())                                     // The game can be paused only while at least one hidden object is still active.
+    if (CheckForActiveHO())                                     // The game can be paused only while at least one hidden object is still active.
         {
 
         // Stopping background music and playing background menu music 
@@ -404,7 +404,7 @@ public class GameControllerBaseClass : MonoBehaviour {
 	/// Needs every entry in hiddenObjectsInThisGame to have a Collider2D; it returns true if any
 	/// one of them is enabled.
 	/// </summary>
-	private bool CheckForACtiveHO()
+	private bool CheckForActiveHO()
     {
     bool isHOActive = false;
     for (int i = 0; i < hiddenObjectsInThisGame.Length; i++)
