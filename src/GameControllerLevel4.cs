@@ -13,7 +13,7 @@ public class GameControllerLevel4 : GameControllerBaseClass
 	/// Item names with 1-based positions. For each name, the index used in the switch below is this
 	/// number minus one, so "Rifle" (1) maps to slot 0 and "Billiard ball" (42) maps to slot 41.
 	/// </summary>
-	private static Dictionary<string, int> dc = new Dictionary<string, int>()
+	private static Dictionary<string, int> itemPositions = new Dictionary<string, int>()
 	{
 		{"Rifle",1},
 		{"Coat",2},

@@ -13,7 +13,7 @@ public class GameControllerLevel5 : GameControllerBaseClass
 	/// Item names with 1-based positions. For each name, the switch slot is this number minus one,
 	/// so "Fabergé egg" (1) maps to slot 0 and "Newspaper" (42) maps to slot 41.
 	/// </summary>
-	private static Dictionary<string, int> dd = new Dictionary<string, int>()
+	private static Dictionary<string, int> itemPositions = new Dictionary<string, int>()
 	{
 		{"Fabergé egg",1},
 		{"Pearl necklace",2},

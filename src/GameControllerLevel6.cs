@@ -13,7 +13,7 @@ public class GameControllerLevel6 : GameControllerBaseClass
 	/// Item names with 1-based positions; this level has 43. For each name, the switch slot is this
 	/// number minus one, so "Statue" (1) maps to slot 0 and "Lighter" (43) maps to slot 42.
 	/// </summary>
-	private static Dictionary<string, int> de = new Dictionary<string, int>()
+	private static Dictionary<string, int> itemPositions = new Dictionary<string, int>()
 	{
 		{"Statue",1},
 		{"Table lamp",2},
